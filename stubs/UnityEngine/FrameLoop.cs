@@ -17,7 +17,7 @@ namespace UnityEngine
         static readonly Dictionary<GameObject, float> due = new Dictionary<GameObject, float>();
 
         /// <summary>Seconds the loop has run.</summary>
-        public static float time { get; private set; }
+        static float time;
 
         /// <summary>Empties the scene, the assets and the input, as loading a new scene does.</summary>
         public static void Clear()
