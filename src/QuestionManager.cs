@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows instruction, question and failure text on one shared panel while the player stands in a
+/// Shows instruction, question and failure text on one shared panel when the player enters a
 /// named trigger, and hides all of it on a right click.
 /// </summary>
 public class QuestionManager : MonoBehaviour {
@@ -41,11 +41,10 @@ public class QuestionManager : MonoBehaviour {
 
 
     /// <summary>
-    /// This runs every physics step while the player overlaps a trigger, so the text is rewritten
-    /// and shown again each step. A right click therefore stays hidden only once the player has
-    /// left the trigger.
+    /// This runs once as the player enters a trigger, so a right click keeps the text hidden until
+    /// the player enters a trigger again.
     /// </summary>
-    void OnTriggerStay(Collider other)
+    void OnTriggerEnter(Collider other)
     {
         // Triggers are matched by exact GameObject name, so renaming a trigger in the scene
         // silently stops its text from appearing.
@@ -85,20 +84,19 @@ public class QuestionManager : MonoBehaviour {
             txt3.enabled = true;
             ths.enabled = true;
         }
-        // This branch never sets txt2, so txt2 keeps whatever text it last showed. Because txt2 is
-        // not enabled here, that old text stays hidden only if the panel was closed before the
-        // player reached this trigger.
+        // This branch never sets txt2, so it hides txt2 and the text it last showed.
         if (other.name == "Fail")
         {
             txt1.text = "Try Again";
             txt3.text = "The only failure is in giving up.";
             txt1.enabled = true;
+            txt2.enabled = false;
             txt3.enabled = true;
             ths.enabled = true;
         }
 
         // Each question trigger fills the same three fields. Q1 to Q33 are separate ifs rather
-        // than else-ifs, so every name is compared on every step.
+        // than else-ifs, so every name is compared on every entry.
         if (other.name == "Q1")
         {
             txt1.text = "Question:";

@@ -32,6 +32,8 @@ public class GameTests
         {
             Game.Run("go " + name);
             Assert.True(Game.questions.txt1.enabled && Game.questions.txt3.enabled && Game.questions.ths.enabled, name);
+            // Fail follows QTrigger and hides the question text that QTrigger left in txt2.
+            Assert.Equal(name != "Fail", Game.questions.txt2.enabled);
             shown.Add(Game.questions.txt3.text);
         }
         Assert.Equal(names.Length, shown.Count);
@@ -47,6 +49,12 @@ public class GameTests
         Game.Run("click left");
         Assert.Equal(new[] { true, true, true, true }, Panel());
         Game.Run("click right");
+        Assert.Equal(new[] { false, false, false, false }, Panel());
+
+        // A right click also closes the panel while the player still stands in the trigger.
+        Game.Run("go Q5");
+        Game.Run("click right");
+        Game.Run("wait 0.1");
         Assert.Equal(new[] { false, false, false, false }, Panel());
     }
 

@@ -15,6 +15,8 @@ namespace UnityEngine
         internal static readonly HashSet<int> down = new HashSet<int>(), up = new HashSet<int>();
         static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
         static readonly Dictionary<GameObject, float> due = new Dictionary<GameObject, float>();
+        /// <summary>The pairs of colliders that overlapped in the last step.</summary>
+        static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
         /// <summary>Seconds the loop has run.</summary>
         static float time;
@@ -28,6 +30,7 @@ namespace UnityEngine
             up.Clear();
             started.Clear();
             due.Clear();
+            touching.Clear();
             time = 0f;
         }
 
@@ -48,7 +51,8 @@ namespace UnityEngine
                 due[obj] = time + t;
         }
 
-        /// <summary>Runs one frame of dt seconds: Start, movement, triggers, Update, then due removals.</summary>
+        /// <summary>Runs one frame of dt seconds: Start, movement, triggers (OnTriggerEnter for a pair that has just
+        /// begun to overlap, then OnTriggerStay), Update, then due removals.</summary>
         public static void Step(float dt)
         {
             time += dt;
@@ -63,14 +67,20 @@ namespace UnityEngine
                     obj.transform.position += body.velocity * dt;
             }
             List<Collider> colliders = live.Select(o => o.GetComponent<Collider>()).Where(c => c != null).ToList();
+            HashSet<(Collider, Collider)> before = touching;
+            touching = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                     if ((colliders[i].isTrigger || colliders[j].isTrigger) && Overlap(colliders[i], colliders[j]))
                     {
-                        foreach (MonoBehaviour behaviour in Behaviours(colliders[i].gameObject))
-                            Send(behaviour, "OnTriggerStay", colliders[j]);
-                        foreach (MonoBehaviour behaviour in Behaviours(colliders[j].gameObject))
-                            Send(behaviour, "OnTriggerStay", colliders[i]);
+                        touching.Add((colliders[i], colliders[j]));
+                        foreach (string message in before.Contains((colliders[i], colliders[j])) ? new[] { "OnTriggerStay" } : new[] { "OnTriggerEnter", "OnTriggerStay" })
+                        {
+                            foreach (MonoBehaviour behaviour in Behaviours(colliders[i].gameObject))
+                                Send(behaviour, message, colliders[j]);
+                            foreach (MonoBehaviour behaviour in Behaviours(colliders[j].gameObject))
+                                Send(behaviour, message, colliders[i]);
+                        }
                     }
             foreach (MonoBehaviour behaviour in live.SelectMany(Behaviours).Where(b => b.enabled))
                 Send(behaviour, "Update");
